@@ -6,6 +6,7 @@ using System.Xml;
 using System.Reflection;
 using System.Security;
 using System.Runtime.InteropServices;
+using Interop.AESPlotter;
 
 namespace BelneLia.ProcessTools.Plotter
 {
