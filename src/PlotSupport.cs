@@ -318,7 +318,8 @@ namespace BelneLia.ProcessTools.Plotter
 
                 // The frame's COM reference is released here. AddGraph creates a new frame when
                 // the graph is shown again, while the graph and its scene are kept.
-                Marshal.ReleaseComObject(_plotFrame);
+                if (Marshal.IsComObject(_plotFrame))
+                    Marshal.ReleaseComObject(_plotFrame);
                 _plotFrame = null;
                 _hidden = true;
             }
@@ -869,12 +870,15 @@ namespace BelneLia.ProcessTools.Plotter
             {
                 _plotterSupport.PlotControl.Plot.DeleteFrame(_plotFrame);
 
-                Marshal.ReleaseComObject(_plotFrame);
+                if (Marshal.IsComObject(_plotFrame))
+                    Marshal.ReleaseComObject(_plotFrame);
             }
 
             // Finally release the graph and its scene
-            Marshal.ReleaseComObject(_pGraph);
-            Marshal.ReleaseComObject(_pGraphScene);
+            if (Marshal.IsComObject(_pGraph))
+                Marshal.ReleaseComObject(_pGraph);
+            if (Marshal.IsComObject(_pGraphScene))
+                Marshal.ReleaseComObject(_pGraphScene);
 
             _pGraph = null;
             _plotFrame = null;

@@ -360,11 +360,13 @@ namespace BelneLia.ProcessTools.Plotter {
 				((IPGraph) this._plotterGraph.Graph).DeleteDataSeries (this._pDataSeries);
 			// The fields are set to null after release, so later calls hit the null guards rather
 			// than a released COM object.
-			Marshal.ReleaseComObject (this._pDataSeries);
+			if (Marshal.IsComObject (this._pDataSeries))
+				Marshal.ReleaseComObject (this._pDataSeries);
 			this._pDataSeries = null;
 			// The data store was obtained from the series' DataSource in the constructor and is
 			// released separately from the series.
-			Marshal.ReleaseComObject (this._pDataStore);
+			if (Marshal.IsComObject (this._pDataStore))
+				Marshal.ReleaseComObject (this._pDataStore);
 			this._pDataStore = null;
 		}
 		// Variables
