@@ -278,7 +278,6 @@ namespace BelneLia.ProcessTools.Plotter {
 			set {
 				switch (value) {
 					case LineStyle.None:		this._pDataSeries.LineStyle = EPLineStyle.epLSNone;			break;
-					// ExtraBold has no case here, so setting it writes a solid line.
 					case LineStyle.Solid:
 					default:					this._pDataSeries.LineStyle = EPLineStyle.epLSSolid;		break;
 					case LineStyle.Dot:			this._pDataSeries.LineStyle = EPLineStyle.epLSDot;			break;
@@ -286,6 +285,7 @@ namespace BelneLia.ProcessTools.Plotter {
 					case LineStyle.DashDot:		this._pDataSeries.LineStyle = EPLineStyle.epLSDashDot;		break;
 					case LineStyle.DashDotDot:	this._pDataSeries.LineStyle = EPLineStyle.epLSDashDotDot;	break;
 					case LineStyle.Bold:		this._pDataSeries.LineStyle = EPLineStyle.epLSBold;			break;
+					case LineStyle.ExtraBold:	this._pDataSeries.LineStyle = EPLineStyle.epLSExtraBold;	break;
 				}
 			}
 		}
