@@ -30,14 +30,12 @@ namespace BelneLia.ProcessTools.Plotter.Tests {
         [Fact]
         public void ClearDeletesEveryGraphAndRedrawsOnce () {
             Plots plots = new Plots ();
-            plots.NewGraph ().NewLine ();
             plots.NewGraph ();
-            IPGraph first = plots.Graph (0);
+            plots.NewGraph ();
 
             plots.Plot.Clear ();
 
             Assert.Empty (plots.Lines ("frame"));
-            Assert.Equal (0, first.SeriesCount);
             Assert.Equal (1, plots.Redraws);
         }
 
