@@ -164,7 +164,7 @@ namespace BelneLia.ProcessTools.Plotter
         }
         #endregion
 
-        internal PlotterGraph GetGraphFromGraphInft(IPGraph graphIntf)
+        internal PlotterGraph GetGraphFromGraphIntf(IPGraph graphIntf)
         {
             // The match is by reference against each graph's COM object. Deleted graphs are no
             // longer in the list, so they are never found.
@@ -188,8 +188,7 @@ namespace BelneLia.ProcessTools.Plotter
             {
                 // This returns null when the selected scene's source is not a graph owned by this
                 // plot.
-                IPGraph graphIntf = scene.Source as IPGraph;
-                return GetGraphFromGraphInft(graphIntf);
+                return GetGraphFromGraphIntf(scene.Source as IPGraph);
             }
             return null;
         }
