@@ -82,10 +82,10 @@ namespace BelneLia.ProcessTools.Plotter
             int y = position / nWide;
 
             result.x1 = (float)x / nWide;
-            result.x2 = (float)((x + 1)) / nWide;
+            result.x2 = (float)(x + 1) / nWide;
 
             result.y1 = (float)y / nHigh;
-            result.y2 = (float)((y + 1)) / nHigh;
+            result.y2 = (float)(y + 1) / nHigh;
 
             return result;
         }
@@ -595,15 +595,13 @@ namespace BelneLia.ProcessTools.Plotter
 
         public void SetAxisFormat(PlotAxis axisNumber, EAxisFormat formatType, string format)
         {
-            IPAxis axis = FindAxis(axisNumber);
-            SetAxisFormat(axis, formatType, format);
+            SetAxisFormat(FindAxis(axisNumber), formatType, format);
         }
 
 
         public void SetAxisFormat(EPAxisID axisId, EAxisFormat formatType, string format)
         {
-            IPAxis axis = _pGraph.Axes.get_Axis(axisId);
-            SetAxisFormat(axis, formatType, format);
+            SetAxisFormat(_pGraph.Axes.get_Axis(axisId), formatType, format);
         }
 
         public void SetAxisFormat(IPAxis axis, EAxisFormat formatType, string format)

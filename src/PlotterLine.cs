@@ -357,7 +357,7 @@ namespace BelneLia.ProcessTools.Plotter {
 			// The series is removed from the graph only when a graph exists. The COM references
 			// are released in either case.
 			if (this._plotterGraph.Graph != null)
-				((IPGraph) this._plotterGraph.Graph).DeleteDataSeries (this._pDataSeries);
+				this._plotterGraph.Graph.DeleteDataSeries (this._pDataSeries);
 			// The fields are set to null after release, so later calls hit the null guards rather
 			// than a released COM object.
 			if (Marshal.IsComObject (this._pDataSeries))
