@@ -30,12 +30,9 @@ namespace BelneLia.ProcessTools.Plotter {
     public delegate void IPlotControlEvents_OnStateChangeEventHandler (object sender, IPlotControlEvents_OnStateChangeEvent e);
 
     /// <summary>
-    /// Graph Coordinates
+    /// Graph Coordinates: two corner coordinate pairs, stored as single-precision floats.
     /// </summary>
     public struct RGraphCoords {/// <summary>X1</summary>
-                                /// <summary>
-                                /// Two corner coordinate pairs, stored as single-precision floats.
-                                /// </summary>
                                 public float x1, /// <summary>X2</summary>
                                             x2, /// <summary>Y1</summary>
                                             y1, /// <summary>Y2</summary>

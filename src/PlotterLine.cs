@@ -386,10 +386,6 @@ namespace BelneLia.ProcessTools.Plotter {
 						NE, /// <summary>South East</summary>
 						SE, /// <summary>South West</summary>
 						SW, /// <summary>North West</summary>
-						/// <summary>
-						/// The order must match EPAnnotatePos, because values are mapped by
-						/// position.
-						/// </summary>
 						NW}
 
 	/// <summary>
@@ -397,9 +393,6 @@ namespace BelneLia.ProcessTools.Plotter {
 	///			[epAxStet, epAxNone, epAxLinear, epAxLog, epAxProbability]
 	/// </summary>
 	public enum AxisType {/// <summary>Stetic</summary>
-						/// <summary>
-						/// The order must match EPAxisType, because values are mapped by position.
-						/// </summary>
 						Stet,/// <summary>None</summary>
 						None,/// <summary>Linear</summary>
 						Linear,/// <summary>Logarithmic</summary>
@@ -418,10 +411,6 @@ namespace BelneLia.ProcessTools.Plotter {
 	///				[epFillNone, epFillSolid, epFillHDiag, epFillCross, epFillHor, epFillFDiag, epFillDCross, epFillVert]
 	/// </summary>
 	public enum FillStyle {/// <summary>None</summary>
-						/// <summary>
-						/// This order matches EPFillStyle. The FillStyle property still converts
-						/// each value explicitly.
-						/// </summary>
 						None,/// <summary>Solid</summary>
 						Solid,/// <summary>Horizontal Diagonal lines</summary>
 						HDiag,/// <summary>Cross</summary>
@@ -445,12 +434,10 @@ namespace BelneLia.ProcessTools.Plotter {
 	/// <summary>
 	/// Line style - needs to be consistent with EPLineStyle
 	///				[epLSNone, epLSSolid, epLSDot, epLSDash, epLSDashDot, epLSDashDotDot, epLSBold, epLSExtraBold]
+	/// The automatic style cycle in the PlotterLine constructor relies on this order, running
+	/// from Solid up to Bold.
 	/// </summary>
 	public enum LineStyle {/// <summary>None</summary>
-						 /// <summary>
-						 /// The automatic style cycle in the PlotterLine constructor relies on this
-						 /// order, running from Solid up to Bold.
-						 /// </summary>
 						 None,/// <summary>Solid</summary>
 						 Solid,/// <summary>Dot</summary>
 						 Dot,/// <summary>Dash</summary>
@@ -483,9 +470,9 @@ namespace BelneLia.ProcessTools.Plotter {
 						 Z,/// <summary>X secondary axis</summary>
 						 X2,/// <summary>Actual Y secondary axis</summary>
 						 Y2Actual,/// <summary>Default Y secondary axis</summary>
-						 /// <summary>
+						 /// <remarks>
 						 /// Y2 shares value 2 with Z, so the two cannot be told apart by value.
-						 /// </summary>
+						 /// </remarks>
 						 Y2 = 2
 	}
 
@@ -507,12 +494,9 @@ namespace BelneLia.ProcessTools.Plotter {
 	/// <summary>
 	/// Symbol for data line - needs to be consistent with EPSymbol.
 	///				[epSymNone, epSymSquare, epSymTriangle, epSymDiamond, epSymCross, epSymITriangle, epSymPlus, epSymLTriangle, epSymCircle, epSymRTriangle, epSymDot]
+	/// The automatic symbol cycle relies on this order, running from Square up to Dot.
 	/// </summary>
 	public enum SymbolType { /// <summary>None</summary>
-							 /// <summary>
-							 /// The automatic symbol cycle relies on this order, running from
-							 /// Square up to Dot.
-							 /// </summary>
 							 None,/// <summary>Square</summary>
 							 Square,/// <summary>Triangle</summary>
 							 Triangle,/// <summary>Diamond</summary>
@@ -539,9 +523,6 @@ namespace BelneLia.ProcessTools.Plotter {
 	/// </summary>
 	public enum TrackStatus 
 	{
-		/// <summary>
-		/// The $1 and $2 tags are kept as written.
-		/// </summary>
 		ValidateOnly,	// $1 - Validate only, no update prior to being called
 		Off,			// $2 - Indication on (Off = Off)
 		On,				// $2 - Indication on (On = On)
@@ -555,15 +536,12 @@ namespace BelneLia.ProcessTools.Plotter {
 	/// <summary>
 	/// Plotter options.
 	///				[epPltScreen, epPltCopy, epPltPrint, epPltSave, epPltLoad, epPltEdit, epPltModal, epPltSel, epPltLineSel, epPltCallback, epPltAxisStyle]
+	/// Despite the Flags attribute, these values are consecutive integers, not separate bits.
+	/// For example, ScreenPlot | Copy equals Print, so combining options with bitwise OR does
+	/// not keep them distinct.
 	/// </summary>
 	[FlagsAttribute]
 	public enum PlotterOptions {/// <summary>Screen plot</summary>
-								/// <summary>
-								/// Despite the Flags attribute, these values are consecutive
-								/// integers, not separate bits. For example, ScreenPlot | Copy
-								/// equals Print, so combining options with bitwise OR does not keep
-								/// them distinct.
-								/// </summary>
 								ScreenPlot = 1, /// <summary>Copy</summary>
 								Copy = 2,// Copy
 								/// <summary>Print</summary>
